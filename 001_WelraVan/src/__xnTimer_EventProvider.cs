@@ -1,0 +1,108 @@
+namespace WelraVan
+{
+    using System;
+    using System.Collections;
+    using System.Reflection;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    internal sealed partial class __xnTimer_EventProvider : __xnTimer_Event, IDisposable
+    {
+        /// <summary>
+        /// Cast from the constructor argument; every Init relies on it.
+        /// </summary>
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Finds the timer connection point and creates the sink list; called on the first add and
+        /// after each full teardown.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint point = null;
+            // Bytes of the timer source IID; they must match the Guid on __xnTimer.
+            Guid riid = new Guid(new byte[] { 0xab, 0xf4, 60, 0xb5, 150, 0x3d, 0xba, 0x44, 170, 0xb6, 8, 0x72, 0x4c, 0x41, 0x71, 8 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+            this.m_ConnectionPoint = (IConnectionPoint)point;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public event __xnTimer_OnTimerEventHandler OnTimer
+        {
+            add
+            {
+                // The instance lock serializes add and remove with each other.
+                Monitor.Enter(this);
+                try
+                {
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    __xnTimer_SinkHelper obj2 = new __xnTimer_SinkHelper();
+                    int pdwCookie = 0;
+                    // If Advise throws, the sink is never tracked.
+                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
+                    obj2.m_dwCookie = pdwCookie;
+                    obj2.m_OnTimerDelegate = value;
+                    this.m_aEventSinkHelpers.Add(obj2);
+                }
+                finally
+                {
+                    Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
+                        {
+                            __xnTimer_SinkHelper helper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[i];
+                            // Removes only the first matching sink; duplicate handlers each need
+                            // their own remove.
+                            if ((helper.m_OnTimerDelegate != null) && helper.m_OnTimerDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                // Count was read before removal; 1 means the last sink is gone, so
+                                // the point is released and the list reset.
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        public __xnTimer_EventProvider(object pContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
+        }
+
+        public void Dispose()
+        {
+            // Invokes Finalize by reflection for immediate teardown, then suppresses the later
+            // finalizer call.
+            typeof(__xnTimer_EventProvider).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

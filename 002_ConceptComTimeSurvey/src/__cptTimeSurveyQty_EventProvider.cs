@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+
+namespace ConceptComTimeSurvey
+{
+    /// <summary>
+    /// Connects to the source's connection point on first use and keeps one sink per added handler,
+    /// so removal can unadvise the matching cookie.
+    /// </summary>
+    internal sealed class __cptTimeSurveyQty_EventProvider : __cptTimeSurveyQty_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        private ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Runs only when no connection point is held. It looks up the point for the event
+        /// interface and starts an empty sink list.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint connectionPoint = null;
+            Guid guid = new Guid(new byte[]
+            {
+                204,
+                204,
+                252,
+                97,
+                9,
+                247,
+                235,
+                67,
+                144,
+                70,
+                172,
+                155,
+                173,
+                56,
+                233,
+                226
+            });
+
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+
+        public void add_ChangeRilRight(__cptTimeSurveyQty_ChangeRilRightEventHandler eventHandler)
+        {
+            // Locks this instance so add, remove, Init and the list reset cannot interleave.
+            Monitor.Enter(this);
+
+            try
+            {
+                // True on the first add, and again after the last handler was removed.
+                if (this.m_ConnectionPoint == null)
+                    this.Init();
+
+                var sink = new __cptTimeSurveyQty_SinkHelper();
+                var dwCookie = 0;
+
+                // Advise runs before the sink is stored. If Advise throws, the sink never enters
+                // the list.
+                this.m_ConnectionPoint.Advise(sink, out dwCookie);
+
+                sink.m_dwCookie = dwCookie;
+                sink.m_ChangeRilRightDelegate = eventHandler;
+
+                this.m_aEventSinkHelpers.Add(sink);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Removes only the first sink whose delegate equals the handler, so a handler added twice
+        /// needs two removals. A handler that was never added is ignored.
+        /// </summary>
+        public void remove_ChangeRilRight(__cptTimeSurveyQty_ChangeRilRightEventHandler eventHandler)
+        {
+            Monitor.Enter(this);
+
+            try
+            {
+                var collection = this.m_aEventSinkHelpers;
+
+                // The list is null before any add and after the last sink was removed.
+                if (collection != null)
+                {
+                    var helpersCount = collection.Count;
+
+                    foreach (__cptTimeSurveyQty_SinkHelper helper in collection)
+                    {
+                        if (helper.m_ChangeRilRightDelegate != null &&
+                            helper.m_ChangeRilRightDelegate.Equals(eventHandler))
+                        {
+                            // The loop breaks right after this removal, so the enumerator never
+                            // advances over the changed list.
+                            collection.Remove(helper);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+
+                            // The count was taken before the removal, so 1 means this was the last
+                            // sink. The connection point is then released, and the next add runs
+                            // Init again.
+                            if (helpersCount <= 1)
+                            {
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// pUnk must implement IConnectionPointContainer, or the cast throws.
+        /// </summary>
+        public __cptTimeSurveyQty_EventProvider(object pUnk) =>
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)pUnk;
+
+        public void Dispose()
+        {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}
