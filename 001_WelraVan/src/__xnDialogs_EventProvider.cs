@@ -452,6 +452,38 @@ namespace WelraVan
             this.m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
         }
 
+        /// <summary>
+        /// Teardown, run by Dispose at once or else by the garbage collector: unadvises every sink
+        /// still advised and releases the connection point, so a later add connects again.
+        /// </summary>
+        ~__xnDialogs_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        __xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+                // A finalizer lets no exception out.
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             // Calls this type's Finalize by reflection, so teardown runs now; SuppressFinalize

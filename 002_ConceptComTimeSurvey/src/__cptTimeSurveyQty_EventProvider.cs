@@ -134,6 +134,36 @@ namespace ConceptComTimeSurvey
         public __cptTimeSurveyQty_EventProvider(object pUnk) =>
             this.m_ConnectionPointContainer = (IConnectionPointContainer)pUnk;
 
+        /// <summary>
+        /// Tears the provider down at once: unadvises every sink still advised and releases the
+        /// connection point, so a later add connects again. Lets no exception out.
+        /// </summary>
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (__cptTimeSurveyQty_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             this.Finalize();

@@ -146,8 +146,36 @@ namespace NorvoRa {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pUnkCP));
         }
         
+        /// <summary>
+        /// Tears the provider down at once: unadvises every sink still advised and releases the
+        /// connection point, so a later add_OnError connects again. Lets no exception out.
+        /// </summary>
+        private void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int len = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    for (
+                     ; (i < len); 
+                     i = (i + 1)) {
+                        __xnErrors_SinkHelper sinkHelper = ((__xnErrors_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception ) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public void Dispose() {
-            // Calls the COM Finalize exposed on the event interface, not the CLR finalizer.
+            // Calls this provider's own Finalize below, which tears it down now.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
@@ -203,6 +231,30 @@ namespace NorvoRa {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809372)]
         void Finalize();
+    }
+    
+    /// <summary>
+    /// Event side of the component; ComEventInterface names the source interface and the provider
+    /// that connects OnError handlers to it.
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(__xnErrors), typeof(__xnErrors_EventProvider))]
+    [ComVisibleAttribute(false)]
+    [TypeLibTypeAttribute(((short)(16)))]
+    public interface __xnErrors_Event {
+        
+        void add_OnError(__xnErrors_OnErrorEventHandler value);
+        
+        void remove_OnError(__xnErrors_OnErrorEventHandler value);
+    }
+    
+    /// <summary>
+    /// Coclass interface: the component as callers use it, its calls through _xnErrors and its
+    /// events through __xnErrors_Event.
+    /// </summary>
+    [ComImport()]
+    [GuidAttribute("9A9A8F8E-FEE4-40FE-A02F-2DC2AD21DBAD")]
+    [CoClassAttribute(typeof(xnErrorsClass))]
+    public interface xnErrors : _xnErrors, __xnErrors_Event {
     }
     
     /// <summary>

@@ -43,6 +43,12 @@ namespace NorvoRa
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809372)]
         public virtual extern void Finalize();
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnError(__xnErrors_OnErrorEventHandler value);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnError(__xnErrors_OnErrorEventHandler value);
     }
 
     /// <summary>
