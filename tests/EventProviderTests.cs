@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
 using ConceptComTimeSurvey;
 using NorvoRa;
 using Stubs;
@@ -163,6 +165,15 @@ public class EventProviderTests : IDisposable
     }
 
     [Fact]
+    public void AProviderLeftToTheCollectorUnadvisesItsSinks()
+    {
+        AssertCollectorTearsDown<__xnDialogs, __xnDialogs_Event>(events => events.DialogClose += () => { });
+        AssertCollectorTearsDown<__xnTimer, __xnTimer_Event>(events => events.OnTimer += () => { });
+        AssertCollectorTearsDown<__cptTimeSurveyQty, __cptTimeSurveyQty_Event>(events => events.add_ChangeRilRight(() => { }));
+        AssertCollectorTearsDown<__xnErrors, __xnErrors_Event>(events => events.add_OnError((n, d, s, f, c, l) => { }));
+    }
+
+    [Fact]
     public void AnAddOnASourceWithoutTheInterfaceFailsAndAdvisesNothing()
     {
         var source = new ComEventSource<__xnTimer>();
@@ -173,6 +184,26 @@ public class EventProviderTests : IDisposable
         Assert.Equal(unchecked((int)0x80040200), error.ErrorCode);
         Assert.Equal(0, source.Sinks);
         Assert.Equal(0, source.References);
+    }
+
+    // The provider is made and dropped on a thread of its own, so no stack still holds it, while the
+    // test keeps the connection point alive for the provider's finalizer to call.
+    private static void AssertCollectorTearsDown<TSource, TEvent>(Action<TEvent> add)
+        where TSource : class where TEvent : class
+    {
+        var source = new ComEventSource<TSource>();
+        var iid = typeof(TSource).GUID;
+        IConnectionPoint point;
+        source.FindConnectionPoint(ref iid, out point);
+        var thread = new Thread(() => add(source.Events<TEvent>()));
+        thread.Start();
+        thread.Join();
+        Assert.Equal(1, source.Sinks);
+
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.Equal(0, source.Sinks);
+        GC.KeepAlive(point);
     }
 
     // addTwo adds two handlers that each call its second argument once per raise.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
@@ -135,10 +136,11 @@ namespace ConceptComTimeSurvey
             this.m_ConnectionPointContainer = (IConnectionPointContainer)pUnk;
 
         /// <summary>
-        /// Tears the provider down at once: unadvises every sink still advised and releases the
-        /// connection point, so a later add connects again. Lets no exception out.
+        /// Teardown, run by Dispose at once or else by the garbage collector: unadvises every sink
+        /// still advised and releases the connection point, so a later add connects again. Lets no
+        /// exception out.
         /// </summary>
-        private void Finalize()
+        ~__cptTimeSurveyQty_EventProvider()
         {
             Monitor.Enter(this);
 
@@ -166,7 +168,7 @@ namespace ConceptComTimeSurvey
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(__cptTimeSurveyQty_EventProvider).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

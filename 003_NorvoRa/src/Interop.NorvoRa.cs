@@ -147,10 +147,11 @@ namespace NorvoRa {
         }
         
         /// <summary>
-        /// Tears the provider down at once: unadvises every sink still advised and releases the
-        /// connection point, so a later add_OnError connects again. Lets no exception out.
+        /// Teardown, run by Dispose at once or else by the garbage collector: unadvises every sink
+        /// still advised and releases the connection point, so a later add_OnError connects again.
+        /// Lets no exception out.
         /// </summary>
-        private void Finalize() {
+        ~__xnErrors_EventProvider() {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint != null)) {
@@ -175,8 +176,9 @@ namespace NorvoRa {
         }
         
         public void Dispose() {
-            // Calls this provider's own Finalize below, which tears it down now.
-            this.Finalize();
+            // Calls this provider's Finalize by reflection, so teardown runs now; SuppressFinalize
+            // then stops it running again.
+            typeof(__xnErrors_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
