@@ -25,29 +25,9 @@ namespace ConceptComTimeSurvey
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
-            Guid guid = new Guid(new byte[]
-            {
-                204,
-                204,
-                252,
-                97,
-                9,
-                247,
-                235,
-                67,
-                144,
-                70,
-                172,
-                155,
-                173,
-                56,
-                233,
-                226
-            });
+            Guid guid = typeof(__cptTimeSurveyQty).GUID;
 
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -49,30 +49,10 @@ namespace NorvoRa {
         
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            // The event interface IID, byte-for-byte the same as the Guid attribute on __xnErrors;
-            // both must change together.
-            System.Guid eventGuid = new System.Guid(new byte[] {
-                        147,
-                        90,
-                        12,
-                        78,
-                        131,
-                        131,
-                        88,
-                        70,
-                        168,
-                        67,
-                        228,
-                        173,
-                        138,
-                        93,
-                        59,
-                        158});
+            System.Guid eventGuid = typeof(__xnErrors).GUID;
             // Fails with a COM exception if the source object does not support this outgoing
             // interface.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventGuid, out pCP);
-            this.m_ConnectionPoint = pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -28,12 +28,8 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point = null;
-            // Bytes of the source interface IID; they must match the Guid on __xnDialogs, in Guid
-            // byte order.
-            Guid riid = new Guid(new byte[] { 0x2f, 0x71, 0xe3, 0xca, 0x3e, 0xbf, 0xf5, 0x44, 0x92, 0x4c, 0xa6, 0x77, 0xf3, 0x19, 8, 0xa7 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint)point;
+            Guid riid = typeof(__xnDialogs).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

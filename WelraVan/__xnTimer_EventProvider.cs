@@ -22,11 +22,8 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point = null;
-            // Bytes of the timer source IID; they must match the Guid on __xnTimer.
-            Guid riid = new Guid(new byte[] { 0xab, 0xf4, 60, 0xb5, 150, 0x3d, 0xba, 0x44, 170, 0xb6, 8, 0x72, 0x4c, 0x41, 0x71, 8 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint)point;
+            Guid riid = typeof(__xnTimer).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
