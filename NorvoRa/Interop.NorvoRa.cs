@@ -169,7 +169,7 @@ namespace NorvoRa {
     /// </summary>
     [ComImport()]
     [GuidAttribute("4E0C5A93-8383-4658-A843-E4AD8A5D3B9E")]
-    [TypeLibTypeAttribute(((short)(4240)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FHidden)]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnErrors {
         
@@ -187,7 +187,7 @@ namespace NorvoRa {
     
     [ComImport()]
     [GuidAttribute("9A9A8F8E-FEE4-40FE-A02F-2DC2AD21DBAD")]
-    [TypeLibTypeAttribute(((short)(4304)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
     public interface _xnErrors {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -221,7 +221,7 @@ namespace NorvoRa {
     /// </summary>
     [ComEventInterfaceAttribute(typeof(__xnErrors), typeof(__xnErrors_EventProvider))]
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(((short)(16)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     public interface __xnErrors_Event {
         
         void add_OnError(__xnErrors_OnErrorEventHandler value);

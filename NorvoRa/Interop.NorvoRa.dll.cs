@@ -12,7 +12,7 @@ namespace NorvoRa
     [ComImport()]
     [GuidAttribute("870F597B-A997-4652-98CF-B81266D0E99F")]
     [ComSourceInterfacesAttribute("NorvoRa.__xnErrors\0\0")]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class xnErrorsClass : _xnErrors, xnErrors, __xnErrors_Event {
 
@@ -56,7 +56,7 @@ namespace NorvoRa
     /// members bind by DispId.
     /// </summary>
     [ComImport()]
-    [TypeLibTypeAttribute(((short)(16)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [GuidAttribute("BC623D0E-C08D-41B2-9067-8463919AA62B")]
     public interface xnErrors___v0 {
 

@@ -9,7 +9,7 @@ namespace WelraVan
     /// Dispatch-only source interface; the DispIds 1 to 7 must match the ones the COM server
     /// raises.
     /// </summary>
-    [ComImport, InterfaceType((short)2), Guid("CAE3712F-BF3E-44F5-924C-A677F31908A7"), TypeLibType((short)0x1090)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("CAE3712F-BF3E-44F5-924C-A677F31908A7"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FHidden)]
     public interface __xnDialogs
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]

@@ -6,7 +6,7 @@ namespace WelraVan
     /// Event side of the dialog component; ComEventInterface names the source interface and the
     /// provider that connects handlers to it.
     /// </summary>
-    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), ComVisible(false), TypeLibType((short)0x10)]
+    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface __xnDialogs_Event
     {
         event __xnDialogs_WMCommandEventHandler WMCommand;

@@ -8,7 +8,7 @@ namespace WelraVan
     /// <summary>
     /// Dispatch source interface; OnTimer must keep DispId 1 to receive ticks.
     /// </summary>
-    [ComImport, InterfaceType((short)2), Guid("B53CF4AB-3D96-44BA-AAB6-08724C417108"), TypeLibType((short)0x1090)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("B53CF4AB-3D96-44BA-AAB6-08724C417108"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FHidden)]
     public interface __xnTimer
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]

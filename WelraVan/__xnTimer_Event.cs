@@ -6,7 +6,7 @@ namespace WelraVan
     /// Event side of the timer component; ComEventInterface names the source interface and its
     /// provider.
     /// </summary>
-    [ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider)), ComVisible(false), TypeLibType((short)0x10)]
+    [ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface __xnTimer_Event
     {
         event __xnTimer_OnTimerEventHandler OnTimer;
