@@ -36,7 +36,7 @@ namespace ConceptComTimeSurvey
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [SpecialName]
         void set_Details(
-            [MarshalAs(UnmanagedType.Interface), In, Out] ref cptTimeSurveyDets p0);
+            [MarshalAs(UnmanagedType.Interface), In, Out] ref cptTimeSurveyDets objDetails);
 
         [DispId(0x6003000F)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -46,16 +46,16 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
                     // Advise runs before the sink is stored, so if it throws, no cookie is stored
                     // and the list is left unchanged.
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
                     // The delegate is set after Advise, so an event fired in between finds it null
                     // and is skipped.
-                    obj2.m_WMCommandDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    helper.m_WMCommandDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -114,12 +114,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_InitDialogDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_InitDialogDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -170,12 +170,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_FileChangeDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_FileChangeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -226,12 +226,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_FolderChangeDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_FolderChangeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -282,12 +282,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_DialogOKDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_DialogOKDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -338,12 +338,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_TypeChangeDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_TypeChangeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -394,12 +394,12 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnDialogs_SinkHelper obj2 = new __xnDialogs_SinkHelper();
+                    __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_DialogCloseDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_DialogCloseDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {

@@ -21,54 +21,54 @@ namespace WelraVan
         /// </summary>
         public int m_dwCookie;
 
-        public void WMCommand(int a, ref int b, ref int c)
+        public void WMCommand(int hDlg, ref int wParam, ref int lParam)
         {
             if (this.m_WMCommandDelegate != null)
             {
                 // Handlers may change wParam and lParam; the by-ref values go back to the caller.
-                this.m_WMCommandDelegate(a, ref b, ref c);
+                this.m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
             }
         }
 
-        public void InitDialog(int a)
+        public void InitDialog(int hDlg)
         {
             if (this.m_InitDialogDelegate != null)
             {
-                this.m_InitDialogDelegate(a);
+                this.m_InitDialogDelegate(hDlg);
             }
         }
 
-        public void FileChange(int a)
+        public void FileChange(int hDlg)
         {
             if (this.m_FileChangeDelegate != null)
             {
-                this.m_FileChangeDelegate(a);
+                this.m_FileChangeDelegate(hDlg);
             }
         }
 
-        public void FolderChange(int a)
+        public void FolderChange(int hDlg)
         {
             if (this.m_FolderChangeDelegate != null)
             {
-                this.m_FolderChangeDelegate(a);
+                this.m_FolderChangeDelegate(hDlg);
             }
         }
 
-        public void DialogOK(ref bool a)
+        public void DialogOK(ref bool bCancel)
         {
             if (this.m_DialogOKDelegate != null)
             {
                 // A handler may set the flag to true; the value flows back to the dialog through
                 // the ref parameter.
-                this.m_DialogOKDelegate(ref a);
+                this.m_DialogOKDelegate(ref bCancel);
             }
         }
 
-        public void TypeChange(int a)
+        public void TypeChange(int hDlg)
         {
             if (this.m_TypeChangeDelegate != null)
             {
-                this.m_TypeChangeDelegate(a);
+                this.m_TypeChangeDelegate(hDlg);
             }
         }
 

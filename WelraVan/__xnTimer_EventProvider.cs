@@ -39,13 +39,13 @@ namespace WelraVan
                     {
                         this.Init();
                     }
-                    __xnTimer_SinkHelper obj2 = new __xnTimer_SinkHelper();
+                    __xnTimer_SinkHelper helper = new __xnTimer_SinkHelper();
                     int pdwCookie = 0;
                     // If Advise throws, the sink is never tracked.
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_OnTimerDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_OnTimerDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
