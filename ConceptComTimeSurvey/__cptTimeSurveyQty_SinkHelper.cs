@@ -1,11 +1,13 @@
+using System.Runtime.InteropServices;
+
 namespace ConceptComTimeSurvey
 {
     /// <summary>
     /// Sink object handed to the COM connection point. One instance exists per added handler, so
     /// each subscription has its own cookie.
     /// </summary>
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class __cptTimeSurveyQty_SinkHelper : __cptTimeSurveyQty
     {
         public __cptTimeSurveyQty_ChangeRilRightEventHandler m_ChangeRilRightDelegate;

@@ -35,7 +35,7 @@ namespace NorvoRa {
         }
     }
     
-    internal sealed partial class __xnErrors_EventProvider : __xnErrors_Event, IDisposable {
+    internal sealed class __xnErrors_EventProvider : __xnErrors_Event, IDisposable {
         
         /// <summary>
         /// Set once from the constructor argument; the cast there throws if the object does not
@@ -208,7 +208,7 @@ namespace NorvoRa {
         void ClearError();
         
         /// <summary>
-        /// Component-side cleanup; Dispose on the event provider routes to this method.
+        /// Component-side cleanup; not the CLR finalizer that the event provider's Dispose runs.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809372)]

@@ -7,8 +7,7 @@ namespace WelraVan
     using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
 
-    internal sealed partial class __xnDialogs_EventProvider : __xnDialogs_Event, IDisposable
-
+    internal sealed class __xnDialogs_EventProvider : __xnDialogs_Event, IDisposable
     {
         /// <summary>
         /// Taken from the constructor argument; a cast failure there throws before any event is

@@ -7,7 +7,7 @@ namespace WelraVan
     using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
 
-    internal sealed partial class __xnTimer_EventProvider : __xnTimer_Event, IDisposable
+    internal sealed class __xnTimer_EventProvider : __xnTimer_Event, IDisposable
     {
         /// <summary>
         /// Cast from the constructor argument; every Init relies on it.
