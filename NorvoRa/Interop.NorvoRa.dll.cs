@@ -7,7 +7,7 @@ namespace NorvoRa
     
     /// <summary>
     /// Coclass for the component; ComSourceInterfaces ties its events to __xnErrors, so subscribing
-    /// through __xnErrors_Event goes via the event provider above.
+    /// through __xnErrors_Event goes via __xnErrors_EventProvider.
     /// </summary>
     [ComImport()]
     [GuidAttribute("870F597B-A997-4652-98CF-B81266D0E99F")]
